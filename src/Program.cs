@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Windows.Forms.Design;
 namespace WinFormsApp3
 {
     internal static class Program
@@ -12,7 +11,7 @@ namespace WinFormsApp3
             ApplicationConfiguration.Initialize();
             for (int i = 0; i < Params.Length; i++)
                 Params[i] = Params[i].Replace('~', ' ');
-            if (System.IO.File.Exists(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\wt.txt"))
+            if (File.Exists(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\wt.txt"))
                 Application.Run(new MainForm());
             else
             {
