@@ -47,7 +47,7 @@ namespace WinFormsApp3
                     {
                         MF.ParamsLoaded = true;
                         MF.ProgramMode = false;
-                        MF.ArrangeOptions(Convert.ToInt32(Params[0]));
+                        MF.ArrangeOptions(MF.ProgramOption);
                         Application.Run(MF);
                     }
                 }
